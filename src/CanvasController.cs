@@ -372,7 +372,7 @@ public class CanvasController : MonoBehaviour
 				yield return null;
 			}
 
-		text.text = cirlce.fillAmount + "%";
+		text.text = ((int)(cirlce.fillAmount * 100)) + "%";
 	}
 
 	private void initData ()

@@ -37,8 +37,8 @@ public class Rectangle : MonoBehaviour
     }
 
 	/// <summary>
-	/// Simple one-row tile with no sound lists; only the public play overload, which never reads
-	/// the lists, is safe to use afterwards.
+	/// Simple one-row tile with no sound lists; only the public play overload, which reads no
+	/// list when there are no sound steps, is safe to use afterwards.
 	/// </summary>
 	public void init( float defaultHeight ){
 		heightRectangleInRow = 1;
@@ -60,6 +60,11 @@ public class Rectangle : MonoBehaviour
 
     public bool play(StudioEventEmitter studioEvent, int numHeight)
     {
+        // One step per call while the tile's reached height and its sound steps allow.
+        if (currentPosPlayingSound < numHeight && currentPosPlayingSound < sizeSound)
+        {
+            return play(studioEvent);
+        }
         return false;
     }
 

@@ -156,6 +156,7 @@ namespace AssemblyCSharp
             map.Add(59, "#a3");
             map.Add(60, "b3");
             map.Add(61, "c4");
+            parseToNormalFormat(map, song1);
         }
 
         /// <summary>

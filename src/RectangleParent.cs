@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class RectangleParent : MonoBehaviour
+{
+    public static bool isGameOver;
+}
