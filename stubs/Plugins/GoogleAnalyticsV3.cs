@@ -6,7 +6,7 @@ using UnityEngine;
 public class GoogleAnalyticsV3 : MonoBehaviour
 {
     public int sessions;
-    public List<string> screens = new List<string>();
+    [System.NonSerialized] public readonly List<string> screens = new List<string>();
 
     public void StartSession() { sessions++; }
 

@@ -7,7 +7,7 @@ namespace FMODUnity
 {
     public class StudioEventEmitter : MonoBehaviour
     {
-        public List<string> played = new List<string>();
+        [System.NonSerialized] public readonly List<string> played = new List<string>();
 
         public void playOneShot(string path) { played.Add(path); }
     }
