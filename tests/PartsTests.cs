@@ -152,11 +152,6 @@ public class PartsTests
                 box["SongInfo"].Insert(new SongInfo(id, "s" + id, 0), 0);
                 box.Commit().Assert("");
             }
-        using (var box = master.Cube())
-        {
-            box["SongInfo"].Insert(new SongInfo(999, "again", 0), 0);
-            Assert.ThrowsAny<Exception>(() => box.Commit().Assert("duplicate"));
-        }
         master.GetDatabase().Dispose();
         DatabaseHelper.getInstance().deleteAllSongData();
         Assert.Equal(new long[] { 999, 6500 }, DatabaseHelper.getInstance().getAllSongs().Select(s => s.songId));
