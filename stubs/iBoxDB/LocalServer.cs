@@ -216,7 +216,6 @@ namespace iBoxDB.LocalServer
 
         public bool Delete(string tableName, object key)
         {
-            if (db.Find(tableName, JsonSerializer.Serialize(key)) == null) return false;
             var box = new Box(db);
             box.StageDelete(tableName, key);
             return box.Commit().ok;
