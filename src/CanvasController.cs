@@ -408,9 +408,10 @@ public class CanvasController : MonoBehaviour
 				// version 10 add 4 songs
 				if (currentVersion != 0) {
 					
-					// Exactly one branch runs, chosen by the stored version. A user upgrading from
-					// 10 gets only this branch's songs, not those of the later branches. Stored
-					// codes of 31 and above match no branch and only update the stored code.
+					// Every branch from the stored version up to the one below the installed
+					// version runs, so a user upgrading from 11 to 25 gets the songs of each branch
+					// from 11-12 to 23-24. Stored codes of 31 and above match no branch and only
+					// update the stored code.
 					if( currentVersion <= 10) {
 						
 
@@ -428,7 +429,7 @@ public class CanvasController : MonoBehaviour
 						// The changelog dialog is shown only when one of the listed version ranges
 						// matches.
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 11 || currentVersion == 12) {
+					} if (currentVersion <= 12 && version > 11) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Gentle Love", SongInfo.TYPE_SCORE, 4000, 0, false, 340, 0, string.Empty, 9f, 0f, URL_SONG + "s0fjxGmRkKyd&command=download_mp3", string.Empty, true, 9f));
@@ -436,10 +437,10 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "The Autumn", SongInfo.TYPE_SCORE, 0, 0, true, 426, 0, string.Empty, 10.5f, 0f, URL_SONG + "s0gyfdOQBMKS&command=download_mp3", string.Empty, true, 4f));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					}  else if (currentVersion == 13 || currentVersion == 14) {
+					}  if (currentVersion <= 14 && version > 13) {
 						// This range adds no songs and only shows the changelog.
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 15 || currentVersion == 16) {
+					} if (currentVersion <= 16 && version > 15) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Love", SongInfo.TYPE_SCORE, 4000, 0, true, 515, 0, string.Empty, 11f, 0.8f, URL_SONG70, string.Empty, true, 3f ));
@@ -452,7 +453,7 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Love Myself", SongInfo.TYPE_DIAMOND, 10, 0, false, 420, 0, string.Empty, 10f, 0.9f, URL_SONG51, string.Empty, true, 3f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 17 || currentVersion == 18) {
+					} if (currentVersion <= 18 && version > 17) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Attention", SongInfo.TYPE_SCORE, 0, 0, true, 140, 0, string.Empty, 10f, 0f, URL_SONG97, string.Empty, true, 3f));
@@ -461,7 +462,7 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Strawberry Cupcakes", SongInfo.TYPE_SCORE, 4000, 0, false, 340, 0, string.Empty, 11f, 0.5f, URL_SONG61, string.Empty, true, 3f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					}	else if (currentVersion == 19 || currentVersion == 20) {
+					}	if (currentVersion <= 20 && version > 19) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Spring Sonata", SongInfo.TYPE_SCORE, 0, 0, true, 310, 0, string.Empty, 8f, 0.5f, URL_SONG47, string.Empty, true, 5f ));
@@ -470,7 +471,7 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Despacito", SongInfo.TYPE_SCORE , 8000, 0, false, 590, 0, string.Empty, 11f, 0.2f, URL_DESPACITO, string.Empty, true, 5f));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 21 || currentVersion == 22) {
+					} if (currentVersion <= 22 && version > 21) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Faded", SongInfo.TYPE_SCORE, 0, 0, true, 350, 0, string.Empty, 8f, 0.5f, URL_FADED, string.Empty, true, 2f ));
@@ -481,7 +482,7 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "A Little Happiness", SongInfo.TYPE_SCORE , 4000, 0, false, 340, 0, string.Empty, 11f, 0.1f, URL_LITTLE, string.Empty, true, 2f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 23 || currentVersion == 24) {
+					} if (currentVersion <= 24 && version > 23) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Piano Inspirational", SongInfo.TYPE_SCORE, 0, 0, true, 460, 0, string.Empty, 11.5f, 1f, URL_PIANO_IN, string.Empty, true, 6f ));
@@ -493,7 +494,7 @@ public class CanvasController : MonoBehaviour
 
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 25 || currentVersion == 26) {
+					} if (currentVersion <= 26 && version > 25) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Bright And Happy", SongInfo.TYPE_SCORE, 0, 0, true, 310, 0, string.Empty, 11f, 0.8f, URL_HAPPY , string.Empty, true, 2f ));
@@ -510,7 +511,7 @@ public class CanvasController : MonoBehaviour
 
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} else if (currentVersion == 27 || currentVersion == 28) {
+					} if (currentVersion <= 28 && version > 27) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Christmas", SongInfo.TYPE_SCORE, 0, 0, true, 310, 0, string.Empty, 11f, 1.2f, URL_CHRISTMAS , string.Empty, true, 3f ));
@@ -522,7 +523,7 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "New Year Mood", SongInfo.TYPE_SCORE , 5000, 0, false, 450, 0, string.Empty, 9.6f, 1f, URL_NEW_YEAR_MOOD , string.Empty, true, 3f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					}	else if (currentVersion == 29 || currentVersion == 30) {
+					}	if (currentVersion <= 30 && version > 29) {
 						// This range adds no songs and only shows the changelog.
 						dialogChangelog.SetActive (true);
 					}	

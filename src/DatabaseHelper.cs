@@ -214,10 +214,10 @@ public class DatabaseHelper
 		db.GetConfig().EnsureTable<SongInfo>("SongInfo", "songId");
 
 		AutoBox autoBox = db.Open();
-        // Deletes by key over ids 1000 to 6499 only; rows with ids outside that range are kept.
-        for (long i = 1000; i < 6500; i++)
+        // Deletes every stored song by its key.
+        foreach (SongInfo song in autoBox.Select<SongInfo>("from SongInfo order by songId asc"))
         {
-            autoBox.Delete("SongInfo", i);
+            autoBox.Delete("SongInfo", song.songId);
         }
 		//dispose DB
 		autoBox.GetDatabase().Dispose();

@@ -213,15 +213,15 @@ public class GameStats : MonoBehaviour {
             AndroidJavaClass obj = new AndroidJavaClass("com.pianomusic.sing.Magic");
             obj.CallStatic("onShowVideo");
         }
-        // Grants 100, the same as the 1000 score method.
-        GameStats.setTotalScore(100);
+        GameStats.setTotalScore(200);
     }
 
     public static void saveUser(UserInfo user)
     {
         PlayerPrefs.SetString("PREF_USER_ID", user.userId);
         PlayerPrefs.SetString("PREF_USER_NAME", user.username);
-        PlayerPrefs.SetString("PREF_USER_PASSWORD", user.password);
+        // The password is not kept on the device; one saved earlier is removed.
+        PlayerPrefs.DeleteKey("PREF_USER_PASSWORD");
         PlayerPrefs.SetInt("PREF_USER_LOSE", user.lose);
         PlayerPrefs.SetInt("PREF_USER_WIN", user.win);
         PlayerPrefs.SetString("PREF_USER_AVATAR_URL", user.avatarUrl);
@@ -237,7 +237,7 @@ public class GameStats : MonoBehaviour {
             return null;
         }
         String username = PlayerPrefs.GetString("PREF_USER_NAME", null);
-        String password = PlayerPrefs.GetString("PREF_USER_PASSWORD", "123456");
+        String password = null;
         int lose = PlayerPrefs.GetInt("PREF_USER_LOSE", 0);
         int win = PlayerPrefs.GetInt("PREF_USER_WIN", 0);
         String avatarUrl = PlayerPrefs.GetString("PREF_USER_AVATAR_URL", null);

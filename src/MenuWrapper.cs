@@ -144,6 +144,7 @@ public class MenuWrapper : MonoBehaviour
             DatabaseHelper.getInstance().updateSongInfo(si);
             hideCircleProgress();
             attachPrefabGameScene();
+            if (savedCoroutine != null) StopCoroutine(savedCoroutine);
             savedCoroutine = null;
             Debug.Log("MenuWrapper " + pathStore);
             button.gameObject.SetActive(false);
@@ -155,7 +156,7 @@ public class MenuWrapper : MonoBehaviour
             // On failure the progress circle stays up and the retry button shows at once.
             button.gameObject.SetActive(true);
         }
-
+        www.Dispose();
     }
 
     void showPercentDownloading(float percent)
@@ -192,6 +193,7 @@ public class MenuWrapper : MonoBehaviour
     public void stopDownloading()
     {
         StopAllCoroutines();
+        savedCoroutine = null;
         circleLoading.gameObject.SetActive(false);
         button.gameObject.SetActive(false);
     }
@@ -203,6 +205,7 @@ public class MenuWrapper : MonoBehaviour
     public void restartDownloading()
     {
         StopAllCoroutines();
+        savedCoroutine = null;
         button.gameObject.SetActive(false);
         SongInfo si = GameStats.getCurrentPlayingSong();
         startPlayScene(si);

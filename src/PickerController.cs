@@ -42,10 +42,9 @@ public class PickerController : MonoBehaviour
         if (texture == null)
         {
             Debug.LogError("Failed to load texture url:" + url);
+            yield break;
         }
 
-        // A failed load is only logged; the texture is still assigned and the bytes are still
-        // copied.
         img.texture = texture;
         byteArray = www.bytes;
     }

@@ -45,12 +45,12 @@ public class MenuTests
     public void AppUpdateAddsTheStoredVersionsSongs()
     {
         int before = CanvasController.getListSong1().Count;
-        var scene = Update(15, 20);
+        var scene = Update(15, 16);
         var songs = DatabaseHelper.getInstance().getAllSongs();
         Assert.Equal(before + 8, songs.Count);
         Assert.Equal("Love Myself", songs.Last().songName);
         Assert.True(scene.canvasController.dialogChangelog.activeSelf);
-        Assert.Equal(20, GameStats.getCurrentVersionCode());
+        Assert.Equal(16, GameStats.getCurrentVersionCode());
     }
 
     [Fact] // job 2: the version branches
@@ -65,9 +65,13 @@ public class MenuTests
         scene = Update(10, 11);
         Assert.Equal(before + 4, scene.canvasController.songs.Count);
 
-        scene = Update(13, 20);
+        scene = Update(13, 14);
         Assert.Equal(before, scene.canvasController.songs.Count);
         Assert.True(scene.canvasController.dialogChangelog.activeSelf);
+
+        scene = Update(11, 25); // every branch from 11-12 to 23-24
+        Assert.Equal(before + 31, scene.canvasController.songs.Count);
+        Assert.Equal("Peaceful", scene.canvasController.songs.Last().songName);
 
         scene = Update(31, 40);
         Assert.False(scene.canvasController.dialogChangelog.activeSelf);
@@ -210,8 +214,15 @@ public class MenuTests
         Engine.RunUntil(() => false, 40);
         Assert.True(scene.retry.gameObject.activeSelf);
 
+        scene.menuWrapper.restartDownloading();
+        Engine.RunUntil(() => false, 320);
+        Assert.True(scene.retry.gameObject.activeSelf);
+
         scene.menuWrapper.stopDownloading();
         Assert.False(scene.menuWrapper.circleLoading.gameObject.activeSelf || scene.retry.gameObject.activeSelf);
+        World.PlayRow(scene, "Love");
+        Engine.RunUntil(() => false, 320);
+        Assert.True(scene.retry.gameObject.activeSelf);
         stalled.Stop();
     }
 
@@ -290,7 +301,7 @@ public class MenuTests
         GameStats.increasePosBuy1000Score();
         GameStats.increasePosBuy2000Score();
         Assert.Equal(16, GameStats.getTotalDiamonds());
-        Assert.Equal(200, GameStats.getTotalScore());
+        Assert.Equal(300, GameStats.getTotalScore());
         Assert.Equal(new[] { "onShowAd", "onShowVideo", "onShowVideo", "onShowVideo" }, AndroidJavaClass.calls.Select(c => c.method));
         Assert.All(AndroidJavaClass.calls, c => Assert.Equal("com.pianomusic.sing.Magic", c.className));
     }

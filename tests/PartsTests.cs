@@ -46,6 +46,7 @@ public class PartsTests
     public void ImagePickerLoadsThePickedFile()
     {
         World.Clean();
+        Application.platform = RuntimePlatform.Android;
         var picker = new GameObject("Unimgpicker").AddComponent<Unimgpicker>();
         var controller = new GameObject("Avatar").AddComponent<PickerController>();
         typeof(PickerController).GetField("imagePicker", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(controller, picker);
@@ -139,8 +140,8 @@ public class PartsTests
         return db.Open();
     }
 
-    [Fact] // job 22: the delete range and the replication of commits
-    public void DeleteRangeAndStorehouseShipping()
+    [Fact] // job 22: deleting every song and the replication of commits
+    public void DeleteAllAndStorehouseShipping()
     {
         World.Clean();
         DatabaseHelper.getInstance();
@@ -154,7 +155,7 @@ public class PartsTests
             }
         master.GetDatabase().Dispose();
         DatabaseHelper.getInstance().deleteAllSongData();
-        Assert.Equal(new long[] { 999, 6500 }, DatabaseHelper.getInstance().getAllSongs().Select(s => s.songId));
+        Assert.Empty(DatabaseHelper.getInstance().getAllSongs());
 
         var slave = Open(2, null);
         Assert.Equal(4, store.ShipTo(slave.GetDatabase()));
@@ -181,11 +182,12 @@ public class PartsTests
         Assert.Equal(42, GameStats.getLastestPlayingSongId());
 
         Assert.Null(GameStats.getUserInfo());
-        GameStats.saveUser(new UserInfo("u12345", "Ann", "pw", 1, 2, "http://a"));
+        GameStats.saveUser(new UserInfo("u12345", "Ann", "s3cret", 1, 2, "http://a"));
         GameStats.updateUserName("Bea");
         GameStats.updateAvatarUrl("http://b");
         var user = GameStats.getUserInfo();
-        Assert.Equal(("u12345", "Bea", "pw", 1, 2, "http://b"), (user.userId, user.username, user.password, user.lose, user.win, user.avatarUrl));
+        Assert.Equal(("u12345", "Bea", null, 1, 2, "http://b"), (user.userId, user.username, user.password, user.lose, user.win, user.avatarUrl));
+        Assert.DoesNotContain("s3cret", File.ReadAllText(Path.Combine(World.data, "PlayerPrefs.json")));
 
         GameStats.updateNumberStarReach(2); // no current song: nothing to set
         var song = new SongInfo();
@@ -270,6 +272,8 @@ public class PartsTests
         Assert.Equal(116, notes.baseBpm);
         Assert.StartsWith("(A-1.d1.#f1)[L],d[L],#f[L],a[L],#f[L],a[L];d1[L]", notes.musics[0].scores[0]);
         Assert.StartsWith("U,U,U,U,U,U;U", notes.musics[0].scores[1]);
+        foreach (var name in new[] { "(#C-1.#g2.#d3)[L]", ",#c[L]", "(#A-1.d2.f2)[L]", ",#a[L]" })
+            Assert.Contains(name, notes.musics[0].scores[0]);
     }
 
     [Fact] // job 26: groups of six, chords, split notes

@@ -23,6 +23,7 @@ public static class World
         AndroidJavaClass.calls.Clear();
         WWW.redirects.Clear();
         Application.isMobilePlatform = false;
+        Application.platform = RuntimePlatform.LinuxPlayer;
         Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         GameStats.setCurrentPlayingSong(null);
         GameStats.showHome();

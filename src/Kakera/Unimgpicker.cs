@@ -14,9 +14,9 @@ namespace Kakera
         public delegate void ErrorDelegate(string message);
 
         /// <summary>
-        /// Always uses the Android picker, whatever the platform.
+        /// The Android picker on Android; elsewhere the fallback that reports failure.
         /// </summary>
-        private IPicker picker = new PickerAndroid();
+        private IPicker picker = Application.platform == RuntimePlatform.Android ? (IPicker)new PickerAndroid() : new PickerUnsupported();
 
         public event ImageDelegate Completed;
 

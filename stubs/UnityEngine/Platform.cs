@@ -10,10 +10,13 @@ namespace UnityEngine
 {
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
 
+    public enum RuntimePlatform { LinuxPlayer, Android }
+
     public static class Application
     {
         public static string persistentDataPath;
         public static bool isMobilePlatform;
+        public static RuntimePlatform platform;
         public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
     }
 
@@ -53,6 +56,11 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Set(key, value); }
         public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value); }
+
+        public static void DeleteKey(string key)
+        {
+            if (Values.Remove(key)) File.WriteAllText(loadedFrom, JsonSerializer.Serialize(values));
+        }
 
         public static void DeleteAll()
         {

@@ -10,7 +10,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW
+    public class WWW : IDisposable
     {
         // Host name -> base address, e.g. "media.example" -> "http://127.0.0.1:PORT".
         public static readonly Dictionary<string, string> redirects = new Dictionary<string, string>();
@@ -38,6 +38,9 @@ namespace UnityEngine
             if (redirects.TryGetValue(uri.Host, out var target)) uri = new Uri(target.TrimEnd('/') + uri.PathAndQuery);
             Task.Run(() => Download(uri));
         }
+
+        // No native buffers here to release.
+        public void Dispose() { }
 
         async Task Download(Uri uri)
         {

@@ -202,6 +202,8 @@ namespace iBoxDB.LocalServer
 
         public IDatabase GetDatabase() { return db; }
 
+        public IEnumerable<T> Select<T>(string text, params object[] args) { return Cube().Select<T>(text, args); }
+
         public T SelectKey<T>(string tableName, object key)
         {
             return Cube().Select<T>("from " + tableName + " where " + db.keys[tableName] + "=? order by " + db.keys[tableName] + " asc", key).FirstOrDefault();
