@@ -429,7 +429,8 @@ public class CanvasController : MonoBehaviour
 						// The changelog dialog is shown only when one of the listed version ranges
 						// matches.
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 12 && version > 11) {
+					}
+					if (currentVersion <= 12 && version > 11) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Gentle Love", SongInfo.TYPE_SCORE, 4000, 0, false, 340, 0, string.Empty, 9f, 0f, URL_SONG + "s0fjxGmRkKyd&command=download_mp3", string.Empty, true, 9f));
@@ -437,10 +438,12 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "The Autumn", SongInfo.TYPE_SCORE, 0, 0, true, 426, 0, string.Empty, 10.5f, 0f, URL_SONG + "s0gyfdOQBMKS&command=download_mp3", string.Empty, true, 4f));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					}  if (currentVersion <= 14 && version > 13) {
+					}
+					if (currentVersion <= 14 && version > 13) {
 						// This range adds no songs and only shows the changelog.
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 16 && version > 15) {
+					}
+					if (currentVersion <= 16 && version > 15) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Love", SongInfo.TYPE_SCORE, 4000, 0, true, 515, 0, string.Empty, 11f, 0.8f, URL_SONG70, string.Empty, true, 3f ));
@@ -453,7 +456,8 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Love Myself", SongInfo.TYPE_DIAMOND, 10, 0, false, 420, 0, string.Empty, 10f, 0.9f, URL_SONG51, string.Empty, true, 3f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 18 && version > 17) {
+					}
+					if (currentVersion <= 18 && version > 17) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Attention", SongInfo.TYPE_SCORE, 0, 0, true, 140, 0, string.Empty, 10f, 0f, URL_SONG97, string.Empty, true, 3f));
@@ -462,7 +466,8 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Strawberry Cupcakes", SongInfo.TYPE_SCORE, 4000, 0, false, 340, 0, string.Empty, 11f, 0.5f, URL_SONG61, string.Empty, true, 3f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					}	if (currentVersion <= 20 && version > 19) {
+					}
+					if (currentVersion <= 20 && version > 19) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Spring Sonata", SongInfo.TYPE_SCORE, 0, 0, true, 310, 0, string.Empty, 8f, 0.5f, URL_SONG47, string.Empty, true, 5f ));
@@ -471,7 +476,8 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Despacito", SongInfo.TYPE_SCORE , 8000, 0, false, 590, 0, string.Empty, 11f, 0.2f, URL_DESPACITO, string.Empty, true, 5f));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 22 && version > 21) {
+					}
+					if (currentVersion <= 22 && version > 21) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Faded", SongInfo.TYPE_SCORE, 0, 0, true, 350, 0, string.Empty, 8f, 0.5f, URL_FADED, string.Empty, true, 2f ));
@@ -482,7 +488,8 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "A Little Happiness", SongInfo.TYPE_SCORE , 4000, 0, false, 340, 0, string.Empty, 11f, 0.1f, URL_LITTLE, string.Empty, true, 2f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 24 && version > 23) {
+					}
+					if (currentVersion <= 24 && version > 23) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Piano Inspirational", SongInfo.TYPE_SCORE, 0, 0, true, 460, 0, string.Empty, 11.5f, 1f, URL_PIANO_IN, string.Empty, true, 6f ));
@@ -494,7 +501,8 @@ public class CanvasController : MonoBehaviour
 
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 26 && version > 25) {
+					}
+					if (currentVersion <= 26 && version > 25) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Bright And Happy", SongInfo.TYPE_SCORE, 0, 0, true, 310, 0, string.Empty, 11f, 0.8f, URL_HAPPY , string.Empty, true, 2f ));
@@ -511,7 +519,8 @@ public class CanvasController : MonoBehaviour
 
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					} if (currentVersion <= 28 && version > 27) {
+					}
+					if (currentVersion <= 28 && version > 27) {
 						List<SongInfo> lst = new List<SongInfo> ();
 						// add song
 						lst.Add (new SongInfo (1, "Christmas", SongInfo.TYPE_SCORE, 0, 0, true, 310, 0, string.Empty, 11f, 1.2f, URL_CHRISTMAS , string.Empty, true, 3f ));
@@ -523,7 +532,8 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "New Year Mood", SongInfo.TYPE_SCORE , 5000, 0, false, 450, 0, string.Empty, 9.6f, 1f, URL_NEW_YEAR_MOOD , string.Empty, true, 3f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
 						dialogChangelog.SetActive (true);
-					}	if (currentVersion <= 30 && version > 29) {
+					}
+					if (currentVersion <= 30 && version > 29) {
 						// This range adds no songs and only shows the changelog.
 						dialogChangelog.SetActive (true);
 					}	
