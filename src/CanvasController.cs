@@ -65,7 +65,7 @@ public class CanvasController : MonoBehaviour
 	private const string URL_FADED = "https://media.example/songs/Faded_piano.mp3";
 	private const string URL_RATHER_BE = "https://media.example/songs/RatherBe_Violin.mp3";
 	private const string URL_WEDDING_PIANO = "https://media.example/songs/81_WeddingPiano.mp3";
-	private const string URL_BLEIEVE = "https://media.example/songs/89_BelieveInHappiness.mp3";
+	private const string URL_BELIEVE = "https://media.example/songs/89_BelieveInHappiness.mp3";
 	private const string URL_AKUA = "https://media.example/songs/AkuaHoshiNoOmoide.mp3";
 	private const string URL_LITTLE = "https://media.example/songs/ALittleHappiness.mp3";
 	private const string URL_PIANO_IN = "https://media.example/songs/128_PianoInspirational.mp3";
@@ -93,7 +93,7 @@ public class CanvasController : MonoBehaviour
 	private const string URL_TWELVE = "https://media.example/songs/twelve_day_of_christmas.mp3";
 	private const string URL_NEW_YEAR_MOOD = "https://media.example/songs/82_NewYearMood.mp3";
 	private const string URL_XA = "https://media.example/songs/nang_am_xa_dan.mp3";
-	private const string URL_JIGLE_BELL = "https://media.example/songs/jingle_bell.mp3";
+	private const string URL_JINGLE_BELL = "https://media.example/songs/jingle_bell.mp3";
 	private const string URL_WE_WISH = "https://media.example/songs/we_wish_you_merry_christmas.mp3";
 	private const string URL_BEAUTY = "https://media.example/songs/beauty_piano.mp3";
 	private const string URL_AUTUMN = "https://media.example/songs/the_autumn.mp3";
@@ -109,7 +109,7 @@ public class CanvasController : MonoBehaviour
 	private const string URL_SONG39 = "https://media.example/songs/caravan_of_life.mp3";
 	private const string URL_POSITIVE = "https://media.example/songs/the_positive.mp3";
 	private const string URL_LITTLE_IDEA = "https://media.example/songs/little_idea.mp3";
-	private const string URL_THEJO = "https://media.example/songs/the_joy.mp3";
+	private const string URL_THE_JOY = "https://media.example/songs/the_joy.mp3";
 	private const string URL_BUDDY = "https://media.example/songs/buddy.mp3";
 	private const string URL_LOVE = "https://media.example/songs/love_story.mp3";
 	private const string URL_FUR = "https://media.example/songs/fur_elise.mp3";
@@ -199,22 +199,22 @@ public class CanvasController : MonoBehaviour
 		stickySong.SetActive (true);
 		scrollbar.gameObject.SetActive (true);
 
-		RectTransform rt = panelHome.GetComponent<RectTransform> ();
-		RectTransform rt2 = stickySong.GetComponent<RectTransform> ();
+		RectTransform homeRect = panelHome.GetComponent<RectTransform> ();
+		RectTransform stickyRect = stickySong.GetComponent<RectTransform> ();
 		// The home panel's top edge is moved to the bottom of the sticky song bar so the two do
 		// not overlap while the bar is visible.
-		rt.offsetMax = new Vector2 (rt.offsetMax.x, rt2.offsetMin.y);
+		homeRect.offsetMax = new Vector2 (homeRect.offsetMax.x, stickyRect.offsetMin.y);
 
 		// Exactly one toggle gets "Pressed" and the other two get "Normal", so the tab bar always
 		// shows a single selected tab.
-		Animator anim = toggleHome.GetComponent<Animator> ();
-		anim.SetTrigger ("Pressed");
+		Animator animHome = toggleHome.GetComponent<Animator> ();
+		animHome.SetTrigger ("Pressed");
 
-		Animator anim2 = toggleMusic.GetComponent<Animator> ();
-		anim2.SetTrigger ("Normal");
+		Animator animMusic = toggleMusic.GetComponent<Animator> ();
+		animMusic.SetTrigger ("Normal");
 
-		Animator anim3 = toggleSetting.GetComponent<Animator> ();
-		anim3.SetTrigger ("Normal");
+		Animator animSetting = toggleSetting.GetComponent<Animator> ();
+		animSetting.SetTrigger ("Normal");
 
 		GameStats.showHome ();
 	}
@@ -230,23 +230,23 @@ public class CanvasController : MonoBehaviour
 
 		songs = helper.getUnlockSongs ();
 
-		Animator anim2 = toggleMusic.GetComponent<Animator> ();
-		anim2.SetTrigger ("Pressed");
+		Animator animMusic = toggleMusic.GetComponent<Animator> ();
+		animMusic.SetTrigger ("Pressed");
 
-		Animator anim = toggleHome.GetComponent<Animator> ();
-		anim.SetTrigger ("Normal");
+		Animator animHome = toggleHome.GetComponent<Animator> ();
+		animHome.SetTrigger ("Normal");
 
-		Animator anim3 = toggleSetting.GetComponent<Animator> ();
-		anim3.SetTrigger ("Normal");
+		Animator animSetting = toggleSetting.GetComponent<Animator> ();
+		animSetting.SetTrigger ("Normal");
 
 		// The home panel is activated briefly so its layout can be adjusted, then it is
 		// deactivated a few lines below.
 		panelHome.SetActive (true);
-		RectTransform rt = panelHome.GetComponent<RectTransform> ();
-		RectTransform rt2 = stickySong.GetComponent<RectTransform> ();
+		RectTransform homeRect = panelHome.GetComponent<RectTransform> ();
+		RectTransform stickyRect = stickySong.GetComponent<RectTransform> ();
 		// The home panel's top edge is aligned with the top of the sticky bar, which is hidden
 		// below. showHome moves it back under the bar.
-		rt.offsetMax = new Vector2 (rt.offsetMax.x, rt2.offsetMax.y);
+		homeRect.offsetMax = new Vector2 (homeRect.offsetMax.x, stickyRect.offsetMax.y);
 
 		panelHome.SetActive (false);
 		panelMusic.SetActive (true);
@@ -267,14 +267,14 @@ public class CanvasController : MonoBehaviour
 		}
 		// show setting button
 
-		Animator anim = toggleSetting.GetComponent<Animator> ();
-		anim.SetTrigger ("Pressed");
+		Animator animSetting = toggleSetting.GetComponent<Animator> ();
+		animSetting.SetTrigger ("Pressed");
 
-		Animator anim2 = toggleHome.GetComponent<Animator> ();
-		anim2.SetTrigger ("Normal");
+		Animator animHome = toggleHome.GetComponent<Animator> ();
+		animHome.SetTrigger ("Normal");
 
-		Animator anim3 = toggleMusic.GetComponent<Animator> ();
-		anim3.SetTrigger ("Normal");
+		Animator animMusic = toggleMusic.GetComponent<Animator> ();
+		animMusic.SetTrigger ("Normal");
 
 		panelHome.SetActive (false);
 		panelMusic.SetActive (false);
@@ -356,7 +356,7 @@ public class CanvasController : MonoBehaviour
 		// These child paths are looked up by name under progressBar. Renaming "Circle" or
 		// "Center/Progress" in the hierarchy makes Find return null and stops this coroutine with
 		// an exception.
-		Image cirlce = progressBar.Find ("Circle").GetComponent<Image> ();
+		Image circle = progressBar.Find ("Circle").GetComponent<Image> ();
 		Text text = progressBar.Find ("Center/Progress").GetComponent<Text> ();
 		// The loop yields once per frame, so the fill and the percentage text update every frame
 		// until the operation reports done.
@@ -365,14 +365,14 @@ public class CanvasController : MonoBehaviour
 				// dividing by 0.9 stretches that range to the full circle. Example: progress 0.45
 				// gives a fill of 0.5 and the text "50%"; progress 0.9 gives a full circle and
 				// "100%".
-				cirlce.fillAmount = (async.progress / 0.9f);
+				circle.fillAmount = (async.progress / 0.9f);
 				Debug.Log (async.progress);
 				// The value is truncated, not rounded, so a fill of 0.999 still reads "99%".
-				text.text = ((int)(cirlce.fillAmount * 100)) + "%";
+				text.text = ((int)(circle.fillAmount * 100)) + "%";
 				yield return null;
 			}
 
-		text.text = ((int)(cirlce.fillAmount * 100)) + "%";
+		text.text = ((int)(circle.fillAmount * 100)) + "%";
 	}
 
 	private void initData ()
@@ -415,7 +415,6 @@ public class CanvasController : MonoBehaviour
 					if( currentVersion <= 10) {
 						
 
-						SongData songData = new SongData ();
 						List<SongInfo> lst = new List<SongInfo> ();
 						// This and the next entries use the download base address followed by a
 						// media query. The songs added in later branches use direct file addresses
@@ -483,7 +482,7 @@ public class CanvasController : MonoBehaviour
 						lst.Add (new SongInfo (1, "Faded", SongInfo.TYPE_SCORE, 0, 0, true, 350, 0, string.Empty, 8f, 0.5f, URL_FADED, string.Empty, true, 2f ));
 						lst.Add (new SongInfo (1, "Rather Be", SongInfo.TYPE_SCORE, 4000, 0, false, 540, 0, string.Empty, 9f, 0.5f, URL_RATHER_BE, string.Empty, true, 3f ));
 						lst.Add (new SongInfo (1, "Wedding Piano", SongInfo.TYPE_SCORE, 4000, 0, false, 330, 0, string.Empty, 8f, 0.5f, URL_WEDDING_PIANO, string.Empty, true, 3f ));
-						lst.Add (new SongInfo (1, "Believe In Happiness", SongInfo.TYPE_DIAMOND , 10, 0, false, 490, 0, string.Empty, 10f, 0.1f, URL_BLEIEVE, string.Empty, true, 2f ));
+						lst.Add (new SongInfo (1, "Believe In Happiness", SongInfo.TYPE_DIAMOND , 10, 0, false, 490, 0, string.Empty, 10f, 0.1f, URL_BELIEVE, string.Empty, true, 2f ));
 						lst.Add (new SongInfo (1, "Akua Hoshi No Omoide", SongInfo.TYPE_SCORE, 4000, 0, false, 90, 0, string.Empty, 8f, 0.2f, URL_AKUA, string.Empty, true, 2f ));
 						lst.Add (new SongInfo (1, "A Little Happiness", SongInfo.TYPE_SCORE , 4000, 0, false, 340, 0, string.Empty, 11f, 0.1f, URL_LITTLE, string.Empty, true, 2f ));
 						DatabaseHelper.getInstance ().insertListSongs (lst);
@@ -552,14 +551,13 @@ public class CanvasController : MonoBehaviour
 	/// </summary>
 	public static List<SongInfo> getListSong1()
 	{
-		SongData songData = new SongData ();
 		List<SongInfo> lst = new List<SongInfo> ();
 
 		// This is the only entry with an empty address and a Resources path instead. Its flag
 		// argument is false, while every other entry in this list passes true in that position.
 		lst.Add (new SongInfo (1, "First Snow", SongInfo.TYPE_SCORE, 0, 0, true, 327, 0, string.Empty, 8f, 0.5f, string.Empty,"AudioClips/Firstsnow", false, 2.5f ));
 		lst.Add (new SongInfo (1, "Nang Am Xa Dan", SongInfo.TYPE_SCORE, 0, 0, true, 313, 0, string.Empty, 9f, 0.4f, URL_XA , string.Empty, true, 2f ));
-		lst.Add (new SongInfo (1, "Jingle Bell", SongInfo.TYPE_SCORE, 0, 0, true, 379, 0, string.Empty, 10f, 1.1f, URL_JIGLE_BELL , string.Empty, true, 5f ));
+		lst.Add (new SongInfo (1, "Jingle Bell", SongInfo.TYPE_SCORE, 0, 0, true, 379, 0, string.Empty, 10f, 1.1f, URL_JINGLE_BELL , string.Empty, true, 5f ));
 		lst.Add (new SongInfo (1, "We Wish You A Merry Christmas", SongInfo.TYPE_SCORE , 0, 0, true, 249, 0, string.Empty, 10.5f, 0.4f, URL_WE_WISH , string.Empty, true, 5f ));
 		lst.Add (new SongInfo (1, "Beauty Piano", SongInfo.TYPE_SCORE, 0, 0, true, 249, 0, string.Empty, 8f, 0f, URL_BEAUTY , string.Empty, true, 9f ));
 		lst.Add (new SongInfo (1, "The Autumn", SongInfo.TYPE_SCORE, 0, 0, true, 426, 0, string.Empty, 10.5f, 0f, URL_AUTUMN , string.Empty, true, 4f ));
@@ -595,8 +593,7 @@ public class CanvasController : MonoBehaviour
 		lst.Add (new SongInfo (1, "Lots Of Fun", SongInfo.TYPE_SCORE, 5000, 0, false, 470, 0, string.Empty, 10f, 1f, URL_LOTS , string.Empty, true, 4f ));
 		lst.Add (new SongInfo (1, "New Year", SongInfo.TYPE_SCORE, 5000, 0, false, 310, 0, string.Empty, 10.7f, 0.9f, URL_NEW_YEAR, string.Empty, true, 4f ));
 		lst.Add (new SongInfo (1, "Twelve Day Of Christmas", SongInfo.TYPE_SCORE , 5000, 0, false, 380, 0, string.Empty, 8.5f, 0.8f, URL_TWELVE , string.Empty, true, 3f ));
-		// The literal 01f is the float 1.0; the leading zero has no effect.
-		lst.Add (new SongInfo (1, "New Year Mood", SongInfo.TYPE_SCORE , 5000, 0, false, 450, 0, string.Empty, 9.6f, 01f, URL_NEW_YEAR_MOOD , string.Empty, true, 3f ));
+		lst.Add (new SongInfo (1, "New Year Mood", SongInfo.TYPE_SCORE , 5000, 0, false, 450, 0, string.Empty, 9.6f, 1f, URL_NEW_YEAR_MOOD , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "Happy Piano", SongInfo.TYPE_SCORE, 4000, 0, false, 190, 0, string.Empty, 11f, 0.1f, URL_SONG100, string.Empty, true, 5f));
 		lst.Add (new SongInfo (1, "Rush Columnals", SongInfo.TYPE_SCORE, 4000, 0, false, 240, 0, string.Empty, 10f, 0.1f, URL_SONG83 , string.Empty, true, 5f ));
 		lst.Add (new SongInfo (1, "Despacito", SongInfo.TYPE_SCORE, 8000, 0, false, 590, 0, string.Empty, 11f, 0.2f, URL_DESPACITO , string.Empty, true, 5f ));
@@ -612,7 +609,7 @@ public class CanvasController : MonoBehaviour
 		lst.Add (new SongInfo (1, "Love Myself", SongInfo.TYPE_DIAMOND, 10, 0, false, 420, 0, string.Empty, 10f, 0.9f, URL_SONG51 , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "The Positive", SongInfo.TYPE_SCORE, 4000, 0, false, 375, 0, string.Empty, 9f, 0.4f, URL_POSITIVE , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "Little Idea", SongInfo.TYPE_SCORE, 4000, 0, false, 340, 0, string.Empty, 9f, 0.2f, URL_LITTLE_IDEA , string.Empty, true, 3f ));
-		lst.Add (new SongInfo (1, "The Joy", SongInfo.TYPE_SCORE, 4000, 0, false, 265, 0, string.Empty, 9f, 0.4f, URL_THEJO , string.Empty, true, 2f ));
+		lst.Add (new SongInfo (1, "The Joy", SongInfo.TYPE_SCORE, 4000, 0, false, 265, 0, string.Empty, 9f, 0.4f, URL_THE_JOY , string.Empty, true, 2f ));
 		lst.Add (new SongInfo (1, "Buddy", SongInfo.TYPE_SCORE, 4000, 0, false, 368, 0, string.Empty, 9f, 0f, URL_BUDDY , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "Love Story", SongInfo.TYPE_SCORE, 4000, 0, false, 403, 0, string.Empty, 7.5f, 0.4f, URL_LOVE , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "Fur Elise", SongInfo.TYPE_SCORE, 4000, 0, false, 290, 0, string.Empty, 10f, 0.4f, URL_FUR , string.Empty, true, 9f ));
@@ -633,7 +630,7 @@ public class CanvasController : MonoBehaviour
 		lst.Add (new SongInfo (1, "Aspiring Piano", SongInfo.TYPE_SCORE, 4000, 0, false, 504, 0, string.Empty, 9f, 0.4f, URL_ASPIRING , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "Rather Be", SongInfo.TYPE_SCORE, 4000, 0, false, 540, 0, string.Empty, 9f, 0.5f, URL_RATHER_BE , string.Empty, true, 3f ));
 		lst.Add (new SongInfo (1, "Wedding Piano", SongInfo.TYPE_SCORE, 4000, 0, false, 330, 0, string.Empty, 8f, 0.5f, URL_WEDDING_PIANO , string.Empty, true, 3f ));
-		lst.Add (new SongInfo (1, "Believe In Happiness", SongInfo.TYPE_DIAMOND, 10, 0, false, 490, 0, string.Empty, 10f, 0.1f, URL_BLEIEVE , string.Empty, true, 2f ));
+		lst.Add (new SongInfo (1, "Believe In Happiness", SongInfo.TYPE_DIAMOND, 10, 0, false, 490, 0, string.Empty, 10f, 0.1f, URL_BELIEVE , string.Empty, true, 2f ));
 		lst.Add (new SongInfo (1, "Akua Hoshi No Omoide", SongInfo.TYPE_SCORE, 4000, 0, false, 90, 0, string.Empty, 8f, 0.2f, URL_AKUA , string.Empty, true, 2f ));
 		lst.Add (new SongInfo (1, "A Little Happiness", SongInfo.TYPE_SCORE, 4000, 0, false, 340, 0, string.Empty, 11f, 0.1f, URL_LITTLE , string.Empty, true, 2f ));
 		lst.Add (new SongInfo (1, "Spectre", SongInfo.TYPE_SCORE, 4000, 0, false, 370, 0, string.Empty, 11f, 0f, URL_SPECTRE , string.Empty, true, 3f ));
