@@ -16,7 +16,7 @@ public class MenuWrapper : MonoBehaviour
     public GameObject playScenePrefab;
     public RectTransform loading;
     public RowInfo itemClicked;
-    GameObject instantiedPrefabMultiplayer;
+    GameObject instantiatedPlayScene;
     public Image toggleHome;
     public Image toggleMusic;
     public Image toggleSetting;
@@ -226,10 +226,10 @@ public class MenuWrapper : MonoBehaviour
     {
 
         // Only one play-scene instance at a time; later calls only hide the loading panel.
-        if (instantiedPrefabMultiplayer == null)
+        if (instantiatedPlayScene == null)
         {
-            instantiedPrefabMultiplayer = Instantiate(playScenePrefab, transform.position, transform.rotation) as GameObject;
-            instantiedPrefabMultiplayer.transform.SetParent(transform);
+            instantiatedPlayScene = Instantiate(playScenePrefab, transform.position, transform.rotation);
+            instantiatedPlayScene.transform.SetParent(transform);
             if (itemClicked != null)
             {
                 // Rebind returns the clicked row's play buttons to their default animation state.
@@ -248,10 +248,10 @@ public class MenuWrapper : MonoBehaviour
     public void detach()
     {
 
-        if (instantiedPrefabMultiplayer != null)
+        if (instantiatedPlayScene != null)
         {
-            Destroy(instantiedPrefabMultiplayer);
-            instantiedPrefabMultiplayer = null;
+            Destroy(instantiatedPlayScene);
+            instantiatedPlayScene = null;
             menuContent.SetActive(true);
 
             var animatorHome = toggleHome.GetComponent<Animator>();
@@ -345,10 +345,10 @@ public class MenuWrapper : MonoBehaviour
         }
         else
         {
-            var numberReachStarsInt = numberReachStars - 3;
+            var numberReachCrowns = numberReachStars - 3;
             for (int i = 0; i < 3; i++)
             {
-                if (i < numberReachStarsInt)
+                if (i < numberReachCrowns)
                 {
                     listImages[i].texture = crownHighlight;
                 }
@@ -375,9 +375,9 @@ public class MenuWrapper : MonoBehaviour
         else
         {
             buttonSlowDown.transform.gameObject.SetActive(true);
-            var btnController02 = buttonSlowDown.GetComponent<ButtonController>();
-            btnController02.index = index;
-            btnController02.songInfo = info;
+            var btnControllerSlowDown = buttonSlowDown.GetComponent<ButtonController>();
+            btnControllerSlowDown.index = index;
+            btnControllerSlowDown.songInfo = info;
         }
 
 
