@@ -96,29 +96,27 @@ public class GameOverController : MonoBehaviour {
         {
             stars.SetActive(true);
             crowns.SetActive(false);
-            var animator = stars.GetComponentsInChildren<Animator>();
+            var animators = stars.GetComponentsInChildren<Animator>();
             for (int i = 0; i < numberStars; i++)
             {
                 yield return new WaitForSeconds(0.25f);
-                var anim = animator[i];
-
-                anim.SetTrigger("Pressed");
+                animators[i].SetTrigger("Pressed");
             }
         }
         else
         {
             stars.SetActive(false);
             crowns.SetActive(true);
-            var animator = crowns.GetComponentsInChildren<Animator>();
-            // Crown index is offset by 4, so 4 lights one crown, 5 two and 6 three; i <= temp
+            var animators = crowns.GetComponentsInChildren<Animator>();
+            // Crown index is offset by 4, so 4 lights one crown, 5 two and 6 three; i <= lastCrown
             // compares against that offset.
-            int temp = numberStars - 4;
+            int lastCrown = numberStars - 4;
             for (int i = 0; i < 3; i++)
             {
                 yield return new WaitForSeconds(0.25f);
-                var anim = animator[i];
+                var anim = animators[i];
 
-                if (i <= temp)
+                if (i <= lastCrown)
                 {
                     anim.SetTrigger("CrownPressed");
                 }
