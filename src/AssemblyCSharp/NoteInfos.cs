@@ -164,9 +164,9 @@ namespace AssemblyCSharp
         /// entry. Every sixth entry is followed by ";" in both strings, the others by ",", and the
         /// last by nothing unless it lands on a sixth slot.
         /// </summary>
-        public string parseToNormalFormat(Dictionary<int, string> map, string[] song1)
+        public string parseToNormalFormat(Dictionary<int, string> map, string[] song)
         {
-            int sizeSong = song1.Length;
+            int sizeSong = song.Length;
             string realScore = string.Empty;
             string leftScore = string.Empty;
             // k counts 1 to 6 within a group and is reset to 0 and then incremented, so every
@@ -174,7 +174,7 @@ namespace AssemblyCSharp
             int k = 1;
             for (int i = 0; i < sizeSong; i++)
             {
-                string oneScore = song1[i];
+                string oneScore = song[i];
                 bool isLast = (i == sizeSong - 1);
 
                 // Example: {"10,27,31","15"} gives "(A-1.d1.#f1)[L],d[L]" and "U,U".
@@ -245,10 +245,10 @@ namespace AssemblyCSharp
 
 
             // baseBpm 116, id 1 and baseBeats 0.20 are fixed, whatever the input.
-            string result5 = "{\"baseBpm\":116,\"musics\":[{\"id\":1,\"baseBeats\":0.20,\"scores\":[" + script + "]}]}";
+            string json = "{\"baseBpm\":116,\"musics\":[{\"id\":1,\"baseBeats\":0.20,\"scores\":[" + script + "]}]}";
 
-            Debug.Log("left " + result5);
-            return result5;
+            Debug.Log("left " + json);
+            return json;
 
         }
 
