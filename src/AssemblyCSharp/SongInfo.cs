@@ -211,7 +211,7 @@ namespace AssemblyCSharp
 			// score.
 			if(bestScore < 20) return 0;
 			else {
-				float distance = (float)(desireScore - 20) / 3.0f;
+				float distance = (desireScore - 20) / 3.0f;
 				return Math.Min(bestScore / (int) distance,3);
 			}
 		}
@@ -219,7 +219,7 @@ namespace AssemblyCSharp
 		/// Same star rule as above, applied to a live score and without the under-20 cutoff.
 		/// </summary>
 		public int getNumberStarCollectedBaseCurrentScore(float currentScore) {
-			float distance = (float)(this.desireScore - 20) / 3.0f;
+			float distance = (this.desireScore - 20) / 3.0f;
 			// The live score is truncated to an int before dividing, so 219.9 with a step of 110
 			// still gives 1 star.
 			return Math.Min((int)currentScore / (int) distance,3);
