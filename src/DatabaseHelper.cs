@@ -135,18 +135,18 @@ public class DatabaseHelper
 		db.GetConfig().EnsureTable<SongInfo>("SongInfo", "songId");
 
 		// Stays null when no row has this id; callers must handle a null result.
-		SongInfo ls = null;
+		SongInfo song = null;
 		AutoBox autoBox = db.Open();
 
 		// create row cube for getting data of SongInfo class
 		using (IBox box = autoBox.Cube()) {
 			foreach (var item in box.Select<SongInfo>("from SongInfo where songId=? order by songId asc", songId)) {
-				ls = item;
+				song = item;
 			}
 		}
 		//dispose DB
 		autoBox.GetDatabase().Dispose();
-		return ls;
+		return song;
 	}
 
 	public void updateSongInfo(SongInfo info){
