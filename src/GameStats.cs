@@ -242,8 +242,7 @@ public class GameStats : MonoBehaviour {
         int win = PlayerPrefs.GetInt("PREF_USER_WIN", 0);
         String avatarUrl = PlayerPrefs.GetString("PREF_USER_AVATAR_URL", null);
 
-        UserInfo user = new UserInfo(userId, username, password, lose, win, avatarUrl);
-        return user;
+        return new UserInfo(userId, username, password, lose, win, avatarUrl);
     }
 
     public static void updateUserName(String name)

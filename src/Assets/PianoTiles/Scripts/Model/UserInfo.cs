@@ -45,8 +45,7 @@ namespace Assets.PianoTiles.Scripts.Model
         /// </summary>
         public static UserInfo generateRandomUser(string userID)
         {
-            UserInfo user = new UserInfo(userID, "Guest_" + userID.Substring(userID.Length - 5), "123456", 0, 0);
-            return user;
+            return new UserInfo(userID, "Guest_" + userID.Substring(userID.Length - 5), "123456", 0, 0);
         }
     }
 }
