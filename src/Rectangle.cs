@@ -110,9 +110,9 @@ public class Rectangle : MonoBehaviour
         }
     }
 
-    public void playOneShot(StudioEventEmitter studioEvent, SoundMinimal eventName)
+    public void playOneShot(StudioEventEmitter studioEvent, SoundMinimal sound)
     {
-        StartCoroutine(this.playSoundDelay(studioEvent, eventName.sound, eventName.delayTime));
+        StartCoroutine(this.playSoundDelay(studioEvent, sound.sound, sound.delayTime));
     }
 
 

@@ -10,16 +10,16 @@ namespace Assets.PianoTiles.Scripts.Model
         public bool isEmptySound;
         public int computeValue;
         public string notesDebug;
-        public SoundInfo(SoundMinimal[] sounds, int computeVal, string debugtrs)
+        public SoundInfo(SoundMinimal[] sounds, int computeVal, string notesDebug)
         {
             this.sounds = sounds;
             // Sounds must not be null; an empty array marks this entry as silence.
             this.isEmptySound = sounds.Length == 0;
             computeValue = computeVal;
-            notesDebug = debugtrs;
+            this.notesDebug = notesDebug;
         }
 
-        public SoundInfo(string[] sound, int computeVal, string debugtrs)
+        public SoundInfo(string[] sound, int computeVal, string notesDebug)
         {
             int countSound = sound.Length;
             sounds = new SoundMinimal[countSound];
@@ -30,7 +30,7 @@ namespace Assets.PianoTiles.Scripts.Model
             }
             this.isEmptySound = countSound == 0;
             computeValue = computeVal;
-            notesDebug = debugtrs;
+            this.notesDebug = notesDebug;
 
         }
     }
