@@ -133,7 +133,7 @@ public class MenuWrapper : MonoBehaviour
         Debug.Log("download file error" + www.error + "aaa");
 
         // A null or empty error means success.
-        if (www.error == null || string.IsNullOrEmpty(www.error))
+        if (string.IsNullOrEmpty(www.error))
         {
 
             // Saved as <persistentDataPath>/<songId>.mp3. The path goes into the database so the
